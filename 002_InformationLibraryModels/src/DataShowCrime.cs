@@ -1,0 +1,8 @@
+namespace InformationLibrary.Models
+{
+  public class DataShowCrime : Crime
+  {
+    public string Name {get;set;}
+    public string Info {get;set;}
+  }
+}

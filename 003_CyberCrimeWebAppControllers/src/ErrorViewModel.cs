@@ -1,0 +1,7 @@
+namespace CyberCrimeWebApp.Models
+{
+    public class ErrorViewModel
+    {
+        public string RequestId { get; set; }
+    }
+}
