@@ -1,6 +1,8 @@
+using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using InformationLibrary;
+using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Mvc.Testing;
 using Microsoft.Extensions.DependencyInjection;
 using Xunit;
@@ -19,13 +21,15 @@ namespace CyberCrimeWebApp.Tests
         [Fact]
         public async Task RootOpensStatisticsPageWithTheCrimeStoreReady()
         {
-            var page = await _factory.CreateClient().GetStringAsync("/");
+            // A new, empty database file, so the schema must be made by the start itself.
+            var site = _factory.WithWebHostBuilder(builder => builder.UseSetting("ConnectionStrings:DataContext", "Data Source=" + Path.GetTempFileName()));
+            var page = await site.CreateClient().GetStringAsync("/");
 
             foreach (var chart in new[] { "Covid19", "CyberCrimeRates2021", "Interpol", "Countries2019" })
             {
                 Assert.Contains($"href=\"/Statistics/{chart}\"", page);
             }
-            using var scope = _factory.Services.CreateScope();
+            using var scope = site.Services.CreateScope();
             Assert.NotNull(scope.ServiceProvider.GetRequiredService<ICrimeAsset>().GetAllCrimes().ToList());
         }
 
