@@ -35,12 +35,13 @@ namespace CyberCrimeWebApp.Tests
         }
 
         [Fact]
-        public void UnknownIdGivesNullCrimeAndEmptyInfo()
+        public void UnknownIdGivesNullCrimeAndNameAndEmptyInfo()
         {
             ICrimeAsset store = NewStore();
             store.AddCrime(new DataShowCrime { Name = "Phishing", Info = "Podvodné e-maily" });
 
             Assert.Null(store.GetByCrimeId(99));
+            Assert.Null(store.GetCrimeName(99));
             Assert.Equal("", store.GetInfo(99));
         }
     }

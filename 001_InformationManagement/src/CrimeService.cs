@@ -38,7 +38,7 @@ namespace InformationManagement
 
         public String GetCrimeName(int id)
         {
-            return _dataContext.DataCrimes.FirstOrDefault(a => a.Id == id).Name;
+            return _dataContext.DataCrimes.FirstOrDefault(a => a.Id == id)?.Name;
         }
 
         public String GetInfo(int id)
