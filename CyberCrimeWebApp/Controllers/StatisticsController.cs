@@ -139,10 +139,10 @@ namespace CyberCrimeWebApp.Controllers
 		public IActionResult Interpol()
 		{
 			List<DataPoint> dataPoints = new List<DataPoint>();
-			dataPoints.Add(new DataPoint("Podvodné stránky", (double)22));
-			dataPoints.Add(new DataPoint("Malware/Ransomware", (double)36));
-			dataPoints.Add(new DataPoint("Phishing/Podvod", (double)59));
-			dataPoints.Add(new DataPoint("Falošné správy", (double)14));
+			dataPoints.Add(new DataPoint("Podvodné stránky", 22));
+			dataPoints.Add(new DataPoint("Malware/Ransomware", 36));
+			dataPoints.Add(new DataPoint("Phishing/Podvod", 59));
+			dataPoints.Add(new DataPoint("Falošné správy", 14));
 
 			ViewBag.DataPoints = JsonConvert.SerializeObject(dataPoints);
 
